@@ -1,0 +1,10 @@
+namespace VXelementsRobotizationApi.Viewpoint
+{
+    /// <summary>
+    /// Interface to control the Viewpoint integration.
+    /// </summary>
+    [System.Reflection.Obfuscation(Exclude = true)]
+    public interface IViewpoint
+    {
+    }
+}
