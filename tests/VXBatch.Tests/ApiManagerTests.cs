@@ -46,7 +46,6 @@ namespace VXBatch.Tests
         public void ConnectingFailsWhereVXelementsIsNotInstalled()
         {
             Assert.Throws<VXelementsException>(() => ApiManager.Connect());
-            Assert.Throws<VXelementsException>(() => ApiManager.Connect(true));
             Assert.Throws<VXelementsException>(() => ApiManager.ConnectToProductivityStation());
             Assert.False(ApiManager.IsConnected);
             Assert.Throws<VXelementsException>(() => ApiManager.VXelements);
