@@ -53,6 +53,8 @@ namespace VXelementsRobotizationApi
                     lKey.Flush();
                 }
             }
+            if (lKey != null)
+                lKey.Close();
             return rPath;
         }
     }
@@ -264,7 +266,8 @@ namespace VXelementsRobotizationApi
 
                         if (lWaitHandle.WaitOne(1000) == false)
                         {
-                            while (System.Diagnostics.Process.GetProcessesByName(spVxApiProcessName).Length == 0)
+                            // Waits a minute at most for the process, then throws TimeOut below.
+                            for (int lSecond = 0; lSecond < 60 && System.Diagnostics.Process.GetProcessesByName(spVxApiProcessName).Length == 0; lSecond++)
                             {
                                 if (lWaitHandle.WaitOne(1000) == true)
                                     break;
@@ -402,7 +405,8 @@ namespace VXelementsRobotizationApi
 
                         if (lWaitHandle.WaitOne(1000) == false)
                         {
-                            while (System.Diagnostics.Process.GetProcessesByName(spVxApiProductivityStationProcessName).Length == 0)
+                            // Waits a minute at most for the process, then throws TimeOut below.
+                            for (int lSecond = 0; lSecond < 60 && System.Diagnostics.Process.GetProcessesByName(spVxApiProductivityStationProcessName).Length == 0; lSecond++)
                             {
                                 if (lWaitHandle.WaitOne(1000) == true)
                                     break;
@@ -543,7 +547,8 @@ namespace VXelementsRobotizationApi
             lStartInfo = new PInvoke.STARTUPINFO();
             lProcessInformation = new PInvoke.PROCESS_INFORMATION();
 
-            PInvoke.Kernel32.CreateProcess( pProcessName, pArguments, IntPtr.Zero, IntPtr.Zero, false, 0, IntPtr.Zero, pCurrentDirectory, ref lStartInfo, ref lProcessInformation);
+            // The command line starts with the program name, which the process reads as argv[0].
+            PInvoke.Kernel32.CreateProcess( pProcessName, "\"" + pProcessName + "\" " + pArguments, IntPtr.Zero, IntPtr.Zero, false, 0, IntPtr.Zero, pCurrentDirectory, ref lStartInfo, ref lProcessInformation);
 
             PInvoke.Kernel32.CloseHandle(lProcessInformation.hProcess);
             PInvoke.Kernel32.CloseHandle(lProcessInformation.hThread);

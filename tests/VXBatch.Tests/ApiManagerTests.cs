@@ -55,28 +55,34 @@ namespace VXBatch.Tests
         public void ProductivityStationIsAvailableOnceItsConfigurationIsInTheDataPath()
         {
             string folder = NewFolder();
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Zennofen\\Dispatcher\\Options");
-            object saved = key.GetValue("DataPath");
+            // The key is opened for each use: under Mono, closing one handle of a key closes them all,
+            // and the library closes its own.
+            void Options(Action<RegistryKey> use)
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Zennofen\\Dispatcher\\Options"))
+                    use(key);
+            }
+            object saved = null;
+            Options(key => saved = key.GetValue("DataPath"));
             try
             {
-                key.SetValue("DataPath", folder);
+                Options(key => key.SetValue("DataPath", folder));
                 Assert.False(ApiManager.IsProductivityStationAvailable());
 
                 File.WriteAllText(Path.Combine(folder, "ProductivityStationConfiguration.json"), "{}");
                 Assert.True(ApiManager.IsProductivityStationAvailable());
 
-                key.DeleteValue("DataPath");
+                Options(key => key.DeleteValue("DataPath"));
                 ApiManager.IsProductivityStationAvailable();
-                Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Zennofen", "Dispatcher"),
-                    key.GetValue("DataPath"));
+                Options(key => Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Zennofen", "Dispatcher"),
+                    key.GetValue("DataPath")));
             }
             finally
             {
                 if (saved == null)
-                    key.DeleteValue("DataPath", false);
+                    Options(key => key.DeleteValue("DataPath", false));
                 else
-                    key.SetValue("DataPath", saved);
-                key.Close();
+                    Options(key => key.SetValue("DataPath", saved));
                 Directory.Delete(folder, true);
             }
         }
