@@ -51,8 +51,9 @@ namespace VXBatch
 
         /// <summary>
         /// Runs on a worker thread and reaches the UI only through the IProgress callbacks. Each
-        /// step method logs and swallows its own errors, so later steps still run after a failed
-        /// load. The loop's catch keeps one bad file from stopping the batch.
+        /// step method logs and swallows its own errors, but a failed load is rethrown, so no later
+        /// step runs on the session left from the file before. The loop's catch keeps one bad file
+        /// from stopping the batch.
         /// </summary>
         public void StartBachProcessing(BindingList<String> fileList, Boolean saveInOriginalLocation, String alternativePath,
             Boolean finalizeScan, Boolean saveSession, Boolean overwriteSession, Boolean saveSTL, Boolean overwriteSTL, string prefix, string postfix, 
@@ -187,6 +188,7 @@ namespace VXBatch
             catch (Exception ex)
             {
                 Log.log.Error("Failed to Load Session: " + ex.Message);
+                throw;
             }
         }
 
@@ -198,13 +200,10 @@ namespace VXBatch
                 return;
             }
 
-            // The export goes next to the session file, with the same name and a lower-case
-            // extension: C:\s\a.csf becomes C:\s\a.stl.
-            string fileSTL = Path.Combine(Path.GetDirectoryName(filePath), Path.GetFileNameWithoutExtension(filePath) + ".STL".ToLower());
-
             try
             {
-                this.vxAPI.ExportSTL(fileSTL);
+                // With the original location and no prefix or postfix, C:\s\a.csf becomes C:\s\a.stl.
+                this.vxAPI.ExportSTL(OutputPath(filePath, ".STL".ToLower(), this.overwriteSTL));
             }
             catch (Exception ex)
             {
@@ -225,14 +224,29 @@ namespace VXBatch
             {
                 if (this.saveSession)
                 {
-                    // Saves over the path the session was loaded from.
-                    this.vxAPI.SaveSession(filePath);
+                    // With the original location and no prefix or postfix, saves over the loaded file.
+                    this.vxAPI.SaveSession(OutputPath(filePath, Path.GetExtension(filePath), this.overwriteSession));
                 }
             }
             catch (Exception ex)
             {
                 Log.log.Error("Failed to Save Session: " + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Path of an output of the session file: in its folder or in the alternative path, named
+        /// prefix + file name + postfix + extension. Throws where it exists and may not be overwritten.
+        /// </summary>
+        string OutputPath(string filePath, string extension, bool overwrite)
+        {
+            string folder = this.saveInOriginalLocation ? Path.GetDirectoryName(filePath) : this.alternativePath;
+            string outputPath = Path.Combine(folder, this.prefix + Path.GetFileNameWithoutExtension(filePath) + this.postfix + extension);
+            if (!overwrite && File.Exists(outputPath))
+            {
+                throw new IOException("File exists and overwrite is off: " + outputPath);
+            }
+            return outputPath;
         }
 
         
