@@ -102,11 +102,14 @@ namespace VXBatch
             }
             Log.log.Info("End File List");
 
+            // No second start and no drops until the run ends: the worker enumerates this list.
+            buttonStart.Enabled = false;
+            this.AllowDrop = listBoxFiles.AllowDrop = false;
             try
             {
                 // Built on the UI thread. If the API cannot connect, the constructor has already
                 // shown an error, and the catch returns without the finished message and without
-                // clearing the list.
+                // clearing the list. A run that throws is logged and shown in the status bar.
                 BatchProcess batchProcess = new BatchProcess();
 
                 // Each Progress is created on the UI thread and captures its context, so these
@@ -161,9 +164,16 @@ namespace VXBatch
                 });
                 
             }
-            catch
+            catch (Exception ex)
             {
+                Log.log.Error("Processing of Files failed: " + ex.Message);
+                this.toolStripStatusLabelRunningProcess.Text = "Processing of Files failed: " + ex.Message;
                 return;
+            }
+            finally
+            {
+                buttonStart.Enabled = true;
+                this.AllowDrop = listBoxFiles.AllowDrop = true;
             }
 
             ///Finished

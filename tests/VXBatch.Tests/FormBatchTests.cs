@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using VXBatch.Properties;
 using Xunit;
@@ -61,6 +62,42 @@ namespace VXBatch.Tests
                 Assert.False(Find<Label>(form, "labelMessage").Visible);
                 Assert.Equal(DragDropEffects.Link, form.Over(new DataObject(DataFormats.FileDrop, new[] { "/scans/d.csf" })));
                 Assert.Equal(DragDropEffects.None, form.Over(new DataObject(DataFormats.Text, "a.csf")));
+            }
+        }
+
+        [Fact]
+        public void StartAndDropsWaitWhileABatchRuns()
+        {
+            VXBatchGlobal.DRY_RUN = true;
+            try
+            {
+                using (DropTarget form = new DropTarget())
+                {
+                    form.Show();
+                    // A missing file fails the run, which shows no message box.
+                    form.Drop(new DataObject(DataFormats.FileDrop, new[] { "/scans/missing.csf" }));
+                    Button start = Find<Button>(form, "buttonStart");
+                    ListBox list = Find<ListBox>(form, "listBoxFiles");
+
+                    start.PerformClick();
+                    Assert.False(start.Enabled);
+                    Assert.False(form.AllowDrop);
+                    Assert.False(list.AllowDrop);
+
+                    for (int i = 0; i < 100 && !start.Enabled; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    Assert.True(start.Enabled);
+                    Assert.True(form.AllowDrop);
+                    Assert.True(list.AllowDrop);
+                    Assert.Equal(new[] { "/scans/missing.csf" }, list.Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                VXBatchGlobal.DRY_RUN = false;
             }
         }
 
