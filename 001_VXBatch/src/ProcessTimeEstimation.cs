@@ -48,6 +48,11 @@ namespace VXBatch
             // Example: 200 MB done in 100 s gives 2 MB/s. With 600 MB left that is 300 s, shown as
             // 00h:05m:00s.
             double averageSpeed = this.sizeOfProcessedFiles / tp.TotalSeconds;
+            // Only empty files done so far give no speed to estimate from: the estimate stays unset.
+            if (!(averageSpeed > 0))
+            {
+                return;
+            }
 
             TimeSpan est = TimeSpan.FromSeconds((this.sizeOfFileList - this.sizeOfProcessedFiles) / averageSpeed);
 
