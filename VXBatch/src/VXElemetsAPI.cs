@@ -35,7 +35,7 @@ namespace VXBatch
 
         public void ShowScanWindow()
         {
-            (VXscan as VXelementsApi.VXscan.IVXscan).ShowScanWindow();
+            VXscan.ShowScanWindow();
         }
 
         public void LoadSession(string session)
@@ -54,7 +54,7 @@ namespace VXBatch
 
         public void ExportSTL(string STLOut)
         {
-            (VXscan as VXelementsApi.VXscan.IVXscan).SaveTriangleModel(STLOut, FileFormat.STL_Ascii);
+            VXscan.SaveTriangleModel(STLOut, FileFormat.STL_Ascii);
         }
 
         public void SaveSession(string session)
@@ -64,7 +64,7 @@ namespace VXBatch
 
         public void TerminateSession()
         {
-            ((VXelementsApi.IVXelements)VXelements).Exit();
+            VXelements.Exit();
         }
     }
 
