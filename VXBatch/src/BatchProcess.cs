@@ -203,7 +203,7 @@ namespace VXBatch
             try
             {
                 // With the original location and no prefix or postfix, C:\s\a.csf becomes C:\s\a.stl.
-                this.vxAPI.ExportSTL(OutputPath(filePath, ".STL".ToLower(), this.overwriteSTL));
+                this.vxAPI.ExportSTL(OutputPath(filePath, VXBatchGlobal.STL_EXTENSION.ToLower(), this.overwriteSTL));
             }
             catch (Exception ex)
             {

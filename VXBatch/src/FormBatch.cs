@@ -56,7 +56,7 @@ namespace VXBatch
                 {
                     // Only .csf files are kept, matched without regard to case. A path already in
                     // the list, compared as an exact string, is not added twice.
-                    if (Path.GetExtension(file).ToUpper().Equals(".CSF"))
+                    if (Path.GetExtension(file).ToUpper().Equals(VXBatchGlobal.CSF_EXTENSION))
                     {
                         //List Handling
                         if (!this.batchFileList.Contains(file))
