@@ -79,8 +79,8 @@ namespace VXBatch
             this.listBoxFiles.Size = new System.Drawing.Size(1449, 304);
             this.listBoxFiles.TabIndex = 0;
             this.listBoxFiles.UseWaitCursor = true;
-            this.listBoxFiles.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form1_DragDrop);
-            this.listBoxFiles.DragOver += new System.Windows.Forms.DragEventHandler(this.Form1_DragOver);
+            this.listBoxFiles.DragDrop += new System.Windows.Forms.DragEventHandler(this.FormBatch_DragDrop);
+            this.listBoxFiles.DragOver += new System.Windows.Forms.DragEventHandler(this.FormBatch_DragOver);
             // 
             // statusStrip1
             // 
@@ -309,8 +309,8 @@ namespace VXBatch
             this.Text = "VX Batch";
             this.UseWaitCursor = true;
             this.Load += new System.EventHandler(this.FormBatch_Load);
-            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form1_DragDrop);
-            this.DragOver += new System.Windows.Forms.DragEventHandler(this.Form1_DragOver);
+            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.FormBatch_DragDrop);
+            this.DragOver += new System.Windows.Forms.DragEventHandler(this.FormBatch_DragOver);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);

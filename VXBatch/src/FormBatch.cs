@@ -41,7 +41,7 @@ namespace VXBatch
             textBoxSepChar.Enabled = checkBoxClusterFiles.Checked;
         }
 
-        private void Form1_DragDrop(object sender, DragEventArgs e)
+        private void FormBatch_DragDrop(object sender, DragEventArgs e)
         {
 
             labelMessage.Visible = false;
@@ -68,7 +68,7 @@ namespace VXBatch
             }
         }
 
-        private void Form1_DragOver(object sender, DragEventArgs e)
+        private void FormBatch_DragOver(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
