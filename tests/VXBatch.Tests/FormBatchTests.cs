@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -79,16 +80,18 @@ namespace VXBatch.Tests
                     Button start = Find<Button>(form, "buttonStart");
                     ListBox list = Find<ListBox>(form, "listBoxFiles");
 
-                    start.PerformClick();
-                    Assert.False(start.Enabled);
-                    Assert.False(form.AllowDrop);
-                    Assert.False(list.AllowDrop);
+                    // The run may end before PerformClick returns, so the states are recorded as START changes.
+                    List<string> states = new List<string>();
+                    start.EnabledChanged += (s, e) => states.Add(start.Enabled + " " + form.AllowDrop + " " + list.AllowDrop);
 
+                    start.PerformClick();
                     for (int i = 0; i < 100 && !start.Enabled; i++)
                     {
                         Application.DoEvents();
                         Thread.Sleep(50);
                     }
+                    // The drops are still off when START comes back at the end of the run.
+                    Assert.Equal(new[] { "False True True", "True False False" }, states);
                     Assert.True(start.Enabled);
                     Assert.True(form.AllowDrop);
                     Assert.True(list.AllowDrop);
